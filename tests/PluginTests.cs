@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WindowsLive.Writer.Api;
 using WindowsLiveWriter.Plugin.LANRELIN.CoolEmotion;
@@ -53,5 +54,48 @@ public class PluginTests
 
         using (var stream = typeof(Plugin).Assembly.GetManifestResourceStream(typeof(Plugin), plugin.ImagePath))
             Assert.NotNull(new Icon(stream));
+    }
+
+    [Fact]
+    public void InsertGivesTheTickedEmotionsInPageOrder()
+    {
+        When(f => f is EmotionForm, form =>
+        {
+            var boxes = form.Controls["wbEmotion"].Controls.OfType<CheckBox>().ToList();
+            boxes.Single(b => b.Text.Contains("&")).Checked = true;
+            boxes.First().Checked = true;
+            Press(form, "InsertButton");
+        });
+        string content = "<p>My post</p>";
+
+        DialogResult result = new Plugin().CreateContent(null, ref content);
+
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal("<img src=\"http://www.coolemotion.example/coolemotion/emotions/angry.gif\" alt=\"\" /> "
+            + "<img src=\"http://www.coolemotion.example/coolemotion/emotions/tea&amp;cake.gif\" alt=\"\" /> ", content);
+    }
+
+    [Fact]
+    public void InsertWithNothingTickedAlertsAndKeepsTheDialogOpen()
+    {
+        string alert = null;
+        DialogResult afterInsert = DialogResult.OK;
+        When(f => f is EmotionForm, form =>
+        {
+            When(f => f.Text == "Alert", box =>
+            {
+                alert = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.DialogResult = DialogResult.OK;
+            });
+            Press(form, "InsertButton");
+            afterInsert = form.DialogResult;
+            Press(form, "ButtonCancel");
+        });
+        string content = "";
+
+        new Plugin().CreateContent(null, ref content);
+
+        Assert.Equal("Nothing you have selected. Please check one at least!", alert);
+        Assert.Equal(DialogResult.None, afterInsert);
     }
 }
