@@ -23,20 +23,19 @@ namespace WindowsLiveWriter.Plugin.LANRELIN.CoolEmotion
 
         private void InsertButton_Click(object sender, EventArgs e)
         {
-            HtmlElementCollection hecs = wbEmotion.Document.GetElementsByTagName("INPUT");
+            HtmlElementCollection inputs = wbEmotion.Document.GetElementsByTagName("INPUT");
 
-            foreach (HtmlElement hec in hecs)
+            foreach (HtmlElement input in inputs)
             {
                 // The browser reports a ticked box's checked attribute as the string "True"; any
                 // other value counts as unticked.
-                if (hec.GetAttribute("checked").Equals("True"))
+                if (input.GetAttribute("checked").Equals("True"))
                 {
                     // Each tag ends with a space, so two ticks give "<img ... /> <img ... /> ".
                     emotionHTML.Append("<img src=\"http://www.coolemotion.example/coolemotion/emotions/")
-                        .Append(WebUtility.HtmlEncode(hec.GetAttribute("value"))).Append("\" alt=\"\" /> ");
+                        .Append(WebUtility.HtmlEncode(input.GetAttribute("value"))).Append("\" alt=\"\" /> ");
                 }
             }
-            hecs = null;
             // An empty result keeps the dialog open so the user can tick again.
             if (emotionHTML.Length == 0)
             {
