@@ -1,9 +1,6 @@
-using System;
-using System.Windows.Forms;
-
 namespace WindowsLiveWriter.Plugin.LANRELIN.CoolEmotion
 {
-    partial class EmotionForm : Form
+    partial class EmotionForm
     {
         /// <summary>
         /// Clean up any resources being used.
