@@ -110,7 +110,7 @@ namespace WindowsLiveWriter.Plugin.LANRELIN.CoolEmotion
 
         #endregion
 
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.WebBrowser wbEmotion;
         private System.Windows.Forms.Button InsertButton;
         private System.Windows.Forms.Button ButtonCancel;
